@@ -17,8 +17,9 @@ namespace CallFlowProvisioningStub
 
     public class StubService : IDisposable
     {
-        private const string Action = "http://sdk.bt.com/2007/04/CallFlowProvisioning#";
-        private static readonly XNamespace Ns = "http://sdk.bt.com/2007/04/CallFlowProvisioning";
+        private const string Namespace = "http://sdk.bt.com/2007/04/CallFlowProvisioning";
+        private const string Action = Namespace + "#";
+        private static readonly XNamespace Ns = Namespace;
         private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
         private class StoredFile
